@@ -4,7 +4,6 @@ namespace VirtualCompact
     using System.Runtime.InteropServices;
     using VirtualCompact.ViewModels;
     using Caliburn.Micro;
-    using IOModuleLib;
     using Ninject.Modules;
 
     [ComVisible(false)]

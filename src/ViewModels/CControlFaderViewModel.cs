@@ -5,7 +5,6 @@ namespace VirtualCompact.ViewModels
     using System.ComponentModel;
     using VirtualUserControlLib.ViewModels;
     using VirtualUserControlLib.Common;
-    using VirtualCompact.Converters;
     using VirtualCompact.Models;
     using System.Windows;
     using VirtualCompact.Event_Handlers;
@@ -118,7 +117,8 @@ namespace VirtualCompact.ViewModels
                 int nFaderStrip = this.m_nFaderIterator;
 
                 // LR and Mono send their switch presses at a model-dependent distance past the
-                // last strip. With a count of 16 on the Compact 16, LR's index 16 becomes 32.
+                // last strip. With a count of 14 on the Compact 16, LR's index 14 becomes 30,
+                // SEL_LR less SEL_01.
                 if (VirtualCompact.Common.EConsoleType.E_CONSOLE_TYPE_SI_COMPACT_16 == CVirtualConsoleInterface.eConsoleType && nFaderStrip >= CVirtualConsoleInterface.LayerFaderCount)
                     nFaderStrip += 16;
                 if (VirtualCompact.Common.EConsoleType.E_CONSOLE_TYPE_SI_COMPACT_24 == CVirtualConsoleInterface.eConsoleType && nFaderStrip >= CVirtualConsoleInterface.LayerFaderCount)

@@ -110,7 +110,7 @@ namespace VirtualCompact.ViewModels
 				}
 
 				// The last 14 strips get the frequency images SiCx_freq_1 to SiCx_freq_14 in
-				// order. With 32 strips, indices 18-31 get images 1-14. The variable is never set
+				// order. With 30 strips, indices 16-29 get images 1-14. The variable is never set
 				// back to null, so this works only because the GEQ strips come last.
 				if (nIndex >= m_nTotalFaderBayCount - 14)
 				{
