@@ -36,6 +36,7 @@ namespace VirtualUserControlLib.Views
         private void OnEncoderWheel(object sender, MouseWheelEventArgs e)
         {
             GetModel<CRotaryEncoderViewModel>(sender).vEncoderMove((0 < e.Delta) ? 1 : -1);
+            e.Handled = true;
         }
 
         private void OnFaderPress(object sender, MouseButtonEventArgs e)
