@@ -167,6 +167,10 @@ namespace VirtualCompact.ViewModels
 						cfader.ChannelFaderON.vUpdateElement(nColorIndex);
 						break;
 					}
+
+				// The channel control section's ON follows the channel it shows.
+				if (nControlID == cCtrlSectVM.ControlON.ButtonTag)
+					cCtrlSectVM.ControlON.vUpdateElement(nColorIndex);
 			}
 			catch (Exception e)
 			{
@@ -212,6 +216,11 @@ namespace VirtualCompact.ViewModels
 					if (nControlID == cfader.ChannelFaderSOLO.ButtonTag )
 					{
 						cfader.ChannelFaderSOLO.vUpdateElement(nColorindex);
+
+						// The channel control section's SOLO follows it while the section shows
+						// this strip, told by the ON tag it holds; LR and Mono leave it disabled.
+						if (cfader.ChannelFaderON.ButtonTag == cCtrlSectVM.ControlON.ButtonTag)
+							cCtrlSectVM.ControlSOLO.vUpdateElement(nColorindex);
 						break;
 					}
 			}

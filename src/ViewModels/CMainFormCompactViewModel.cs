@@ -155,7 +155,13 @@ namespace VirtualCompact.ViewModels
             else if (nControlID >= (int)ECompactResponseID.E_COMPACT_RESPONSE_LED_SCREEN_INDICATOR_SIP)
                 SoloIndicators.vUpdateSOLOLeds((ECompactResponseID)nControlID, nColorIndex);
             else if (m_dictMasterSwitches.TryGetValue(nControlID, out cMasterSwitch))
+            {
                 cMasterSwitch.vUpdateElement(nColorIndex);
+
+                // While the channel control section shows LR or Mono, its ON follows that ON.
+                if (nControlID == ControlSection.ControlON.ButtonTag)
+                    ControlSection.ControlON.vUpdateElement(nColorIndex);
+            }
             else
             {
                 switch (eSection)
