@@ -8,6 +8,7 @@ using VirtualCompact.Event_Handlers;
 using VirtualCompact.Common;
 using VirtualCompact.TestHarness;
 using System.Windows.Input;
+using nsVirtualApiCompact;
 
 namespace VirtualCompact.ViewModels
 {
@@ -95,23 +96,31 @@ namespace VirtualCompact.ViewModels
         public CCompactTouchScreenViewModel()
         {
             //initialize all of viewmodel control object. This will be binded with viewmodel UI control object
-            m_cAPPLYButton = new CButtonViewModel(eButtonColor.RED, eButtonColor.YELLOW, "APPLY", 232);
+            m_cAPPLYButton = new CButtonViewModel(eButtonColor.RED, eButtonColor.YELLOW, "APPLY", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_DISPLAY_APPLY);
             // Each tag here must equal the tag given for the same label in the
             // CTouchScreenViewModel call below. vUpdateTouchScreenControls matches on the
             // touch-screen tag and then updates the surface button with that label.
             // GetTouchScreenSwitchesLed and vCaptureLedStatus look buttons up by these same tags.
-            m_cMENUButton = new CButtonViewModel(eButtonColor.RED, eButtonColor.YELLOW, "MENU", 231);
-            m_cLEXButton = new CButtonViewModel(eButtonColor.GREEN, eButtonColor.YELLOW, "LEX", 245);
-            m_cCueListButton = new CButtonViewModel(eButtonColor.RED, eButtonColor.YELLOW, "CUE LIST", 234);
-            m_cNextButton = new CButtonViewModel(eButtonColor.RED, eButtonColor.YELLOW, "NEXT", 235);
-            m_cRecallButton = new CButtonViewModel(eButtonColor.RED, eButtonColor.YELLOW, "RECALL", 237);
-            m_cStoreButton = new CButtonViewModel(eButtonColor.RED, eButtonColor.YELLOW, "STORE", 236);
+            m_cMENUButton = new CButtonViewModel(eButtonColor.RED, eButtonColor.YELLOW, "MENU", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_DISPLAY_MENU);
+            m_cLEXButton = new CButtonViewModel(eButtonColor.GREEN, eButtonColor.YELLOW, "LEX", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_LEXICON_ON);
+            m_cCueListButton = new CButtonViewModel(eButtonColor.RED, eButtonColor.YELLOW, "CUE LIST", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_CUE_LIST);
+            m_cNextButton = new CButtonViewModel(eButtonColor.RED, eButtonColor.YELLOW, "NEXT", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_NEXT);
+            m_cRecallButton = new CButtonViewModel(eButtonColor.RED, eButtonColor.YELLOW, "RECALL", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_RECALL);
+            m_cStoreButton = new CButtonViewModel(eButtonColor.RED, eButtonColor.YELLOW, "STORE", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_STORE);
 
             // Labels and tags are passed in pairs: MENU 231, APPLY 232, CUE LIST 234, STORE 236,
             // NEXT 235, RECALL 237, LEX 245. The field is static, so each new instance replaces
             // the window that every instance reaches through TouchScreenWnd.
-            m_cTouchWindow = new CTouchScreenViewModel("MENU", 231, "APPLY", 232, "CUE LIST", 234, "STORE", 236, "NEXT", 235,
-                                                       "RECALL", 237, "LEX", 245, 241, 60, 55, null, null);
+            m_cTouchWindow = new CTouchScreenViewModel("MENU", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_DISPLAY_MENU,
+                                                       "APPLY", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_DISPLAY_APPLY,
+                                                       "CUE LIST", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_CUE_LIST,
+                                                       "STORE", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_STORE,
+                                                       "NEXT", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_NEXT,
+                                                       "RECALL", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_RECALL,
+                                                       "LEX", (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_LEXICON_ON,
+                                                       (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_LEXICON_TAP_01,
+                                                       (int)ECompactControlID.E_COMPACT_CONTROL_ID_ENCODER_DISPLAY,
+                                                       (int)ECompactControlID.E_COMPACT_CONTROL_ID_ENCODER_LEX_01, null, null);
 
             //initialize event handler and asssign switch font size
             m_cEventHandler = VirtualCompact.Event_Handlers.CCommonEventHandlers.CtrlEventHandler;
@@ -234,7 +243,7 @@ namespace VirtualCompact.ViewModels
             // One step is sent per wheel event, whatever the size of e.Delta. Direction comes from
             // IsNavPressedUP, not from the wheel. For example, a notch while IsNavPressedUP is
             // false sends (60, -1).
-            vSendHardwareEvent(60, 
+            vSendHardwareEvent((int)ECompactControlID.E_COMPACT_CONTROL_ID_ENCODER_DISPLAY, 
                                 (TouchScreenWnd.IsNavPressedUP == true) ? 1 : -1);
         }
 
@@ -409,7 +418,7 @@ namespace VirtualCompact.ViewModels
                     // All touch-screen adjusters share control 233, so the hardware cannot tell
                     // which one was double-clicked. Adjusters that are not touch-screen ones send
                     // nothing on double click.
-                    vSendHardwareEvent(233, 1);
+                    vSendHardwareEvent((int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_DISPLAY_ENCODER, 1);
                 }
             }
             catch (Exception exInfo)
@@ -435,7 +444,7 @@ namespace VirtualCompact.ViewModels
                 if (((CRotaryAdjusterViewModel)sender).IsTouchScreenAdjuster)
                 {
                     //for touch screen rotary adjuster send strict mentioned value
-                    vSendHardwareEvent(233,
+                    vSendHardwareEvent((int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_DISPLAY_ENCODER,
                                         (((CRotaryAdjusterViewModel)sender).IsMousedown == true) ? 1 : 0);
                 }
                 else

@@ -9,6 +9,7 @@ namespace VirtualCompact.ViewModels
     using System.Windows;
     using VirtualCompact.Event_Handlers;
     using VirtualCompact.Common;
+    using nsVirtualApiCompact;
       
     /// <summary>
     /// Holds the channel control section: one ON switch, one SOLO switch and one fader that follow
@@ -54,12 +55,12 @@ namespace VirtualCompact.ViewModels
             m_cMonoSELSwitch = MONOChannelSELSwitch;
             m_cMonoFader = FaderChannelMono;
 
-            m_cMoveLeft = new CButtonViewModel(eButtonColor.BLUE, eButtonColor.GREEN, "<",65535);                
+            m_cMoveLeft = new CButtonViewModel(eButtonColor.BLUE, eButtonColor.GREEN, "<",(int)ECompactControlID.E_COMPACT_CONTROL_INVALID);                
             m_cMoveLeft.SetFontSize = 25;
-            m_cMoveRight = new CButtonViewModel(eButtonColor.BLUE, eButtonColor.GREEN, ">",65535);                
+            m_cMoveRight = new CButtonViewModel(eButtonColor.BLUE, eButtonColor.GREEN, ">",(int)ECompactControlID.E_COMPACT_CONTROL_INVALID);                
             m_cMoveRight.SetFontSize = 25;
-            m_cControlON = new CButtonViewModel(eButtonColor.RED,eButtonColor.GREY,string.Empty,65535);              
-            m_cControlSOLO = new CButtonViewModel(eButtonColor.YELLOW, eButtonColor.GREEN, string.Empty, 65535);
+            m_cControlON = new CButtonViewModel(eButtonColor.RED,eButtonColor.GREY,string.Empty,(int)ECompactControlID.E_COMPACT_CONTROL_INVALID);              
+            m_cControlSOLO = new CButtonViewModel(eButtonColor.YELLOW, eButtonColor.GREEN, string.Empty, (int)ECompactControlID.E_COMPACT_CONTROL_INVALID);
 
             // ControlFader stays null until vControlSectionApply gets a strip, LR or Mono value.
             m_nFaderIterator = 0;

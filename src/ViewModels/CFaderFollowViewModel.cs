@@ -8,6 +8,7 @@ using VirtualUserControlLib.Common;
 using VirtualCompact.Models;
 using VirtualCompact.Event_Handlers;
 using VirtualCompact.TestHarness;
+using nsVirtualApiCompact;
 
 namespace VirtualCompact.ViewModels
 {
@@ -54,7 +55,7 @@ namespace VirtualCompact.ViewModels
 			int nLength = m_cFaderFollowBtn.GetUpperBound(0);
 			// IDs are given in array order, one each: index 0 gets 201, index 13 gets 214, index
 			// 14 gets 215 and index 21 gets 222.
-			int nSwitchCount = 201;			//switch control ID range starts from 201
+			int nSwitchCount = (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_FOLLOW_BUS_01;			//switch control ID range starts from 201
 
 			for (int nIndex = 0; nIndex <= nLength; nIndex++)
 			{

@@ -9,6 +9,7 @@ using VirtualCompact.TestHarness;
 using VirtualCompact.Event_Handlers;
 using VirtualUserControlLib.Common;
 using VirtualCompact.Models;
+using nsVirtualApiCompact;
 
 namespace VirtualCompact.ViewModels
 {
@@ -127,9 +128,9 @@ namespace VirtualCompact.ViewModels
 				// 2 gives 63, 95, 127 and 159. The bases are 32 apart, so the ranges stay separate
 				// only while there are at most 32 strips.
 				CVirtualFaderStripViewModel cVirtualFader = new CVirtualFaderStripViewModel(
-					"FaderStrip" + (nIndex + 1), (61 + nIndex),
-					(93 + nIndex), (125 + nIndex),
-					(157 + nIndex), nIndex, (nIndex + 1), ControlColorProperty.m_stfad_style,
+					"FaderStrip" + (nIndex + 1), ((int)ECompactControlID.E_COMPACT_CONTROL_ID_FADER_01 + nIndex),
+					((int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_ON_01 + nIndex), ((int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_SEL_01 + nIndex),
+					((int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_SOLO_01 + nIndex), nIndex, (nIndex + 1), ControlColorProperty.m_stfad_style,
 					ControlColorProperty.m_dbfad_OFF, ControlColorProperty.m_dseGlo_OFF,
 					new SolidColorBrush(colorDefault), bitmapMeterSource, bitmapMeterSourceGEQ, ControlColorProperty.m_imgFaderCap, null);
 

@@ -20,13 +20,11 @@ namespace VirtualCompact.ViewModels
         public CGlobalSwitchViewModel()
         {
             //Button navigation
-            m_cGlobalswitch = new CButtonViewModel[3];
+            m_cGlobalswitch = new CButtonViewModel[(int)ES_GlobalCount.E_GLOBALSW_COUNT];
 
-            // The properties below read slots through ES_GlobalIndex, so that enum must map GAIN,
-            // FLT and PAN to slots 0, 1 and 2.
-            m_cGlobalswitch[0] = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_GLOBALSWITCH, eButtonColor.E_BUTTON_COLOR_YELLOW , "GAIN", (int)SwitchHardware.GLOBL_GAIN_SW);
-            m_cGlobalswitch[1] = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_GLOBALSWITCH, eButtonColor.E_BUTTON_COLOR_YELLOW , "FLT", (int)SwitchHardware.GLOBL_FLTR_SW);
-            m_cGlobalswitch[2] = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_GLOBALSWITCH, eButtonColor.E_BUTTON_COLOR_YELLOW , "PAN", (int)SwitchHardware.GLOBL_PAN_SW);
+            m_cGlobalswitch[(int)ES_GlobalIndex.E_GLOBALSW_GAIN] = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_GLOBALSWITCH, eButtonColor.E_BUTTON_COLOR_YELLOW , "GAIN", (int)SwitchHardware.GLOBL_GAIN_SW);
+            m_cGlobalswitch[(int)ES_GlobalIndex.E_GLOBALSW_FILTER] = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_GLOBALSWITCH, eButtonColor.E_BUTTON_COLOR_YELLOW , "FLT", (int)SwitchHardware.GLOBL_FLTR_SW);
+            m_cGlobalswitch[(int)ES_GlobalIndex.E_GLOBALSW_PAN] = new CButtonViewModel(eButtonColor.E_BUTTON_COLOR_GLOBALSWITCH, eButtonColor.E_BUTTON_COLOR_YELLOW , "PAN", (int)SwitchHardware.GLOBL_PAN_SW);
 
             vSetSwitchFontSize();
         }
@@ -35,9 +33,9 @@ namespace VirtualCompact.ViewModels
         #region Private Method
         private void vSetSwitchFontSize()
         {
-            m_cGlobalswitch[0].SetFontSize = 14;
-            m_cGlobalswitch[1].SetFontSize = 14;
-            m_cGlobalswitch[2].SetFontSize = 14;
+            m_cGlobalswitch[(int)ES_GlobalIndex.E_GLOBALSW_GAIN].SetFontSize = 14;
+            m_cGlobalswitch[(int)ES_GlobalIndex.E_GLOBALSW_FILTER].SetFontSize = 14;
+            m_cGlobalswitch[(int)ES_GlobalIndex.E_GLOBALSW_PAN].SetFontSize = 14;
         }
         #endregion
 
@@ -46,8 +44,7 @@ namespace VirtualCompact.ViewModels
         {
             try
             {
-                // E_GLOBALSW_COUNT must not exceed the array length of 3. An index error here is
-                // caught and reported rather than thrown.
+                // An index error here is caught and reported rather than thrown.
                 for (int i = 0; i < (int)ES_GlobalCount.E_GLOBALSW_COUNT; i++)
                 {
                     // The first matching tag wins. An ID that matches no switch leaves every LED

@@ -32,13 +32,13 @@ namespace VirtualCompact.ViewModels
 			// All three share tag 65535, so the tag cannot tell them apart. vUpdateSOLOLeds and
 			// GetLedStatus choose the LED by response ID instead.
 			m_cSIPLed = new CButtonViewModel(eButtonColor.WHITE, eButtonColor.OFF,
-																		ConstantDeclaration.EMPTY_STR, 65535);
+																		ConstantDeclaration.EMPTY_STR, (int)ECompactControlID.E_COMPACT_CONTROL_INVALID);
 
 			m_cPFLLed = new CButtonViewModel(eButtonColor.RED, eButtonColor.OFF,
-																			ConstantDeclaration.EMPTY_STR, 65535);
+																			ConstantDeclaration.EMPTY_STR, (int)ECompactControlID.E_COMPACT_CONTROL_INVALID);
 
 			m_cAFLLed = new CButtonViewModel(eButtonColor.YELLOW, eButtonColor.OFF,
-																			  ConstantDeclaration.EMPTY_STR, 65535);
+																			  ConstantDeclaration.EMPTY_STR, (int)ECompactControlID.E_COMPACT_CONTROL_INVALID);
 		}
 
 
