@@ -582,7 +582,7 @@ namespace VirtualCompact.ViewModels
                 // The handler fires for both press and release, and IsMouseDown picks 1 or 0. A
                 // click therefore gives two events with the button's own tag.
                 vSendHardwareEvent(((CButtonViewModel)sender).ButtonTag, 
-                    ((CButtonViewModel)sender).IsMouseDown == true ? 1 : 0);
+                    ((CButtonViewModel)sender).IsMouseDown ? 1 : 0);
             }
             catch (Exception exInfo)
             {

@@ -93,7 +93,7 @@ namespace VirtualCompact.ViewModels
 
 			// Even strips use grey (51,51,51) and odd strips use black. This matches the
 			// light/dark meter images, so neighbouring strips always look different.
-			Color colorLight = Color.FromRgb((byte)51, (byte)51, (byte)51);
+			Color colorLight = Color.FromRgb(51, 51, 51);
 			Color colorDark = Colors.Black;
 
 			for (; nIndex < m_nTotalFaderBayCount; nIndex++)
@@ -368,9 +368,8 @@ namespace VirtualCompact.ViewModels
 			{
 				if (nControlID == cVirtualFaderStrip.ChannelFaderRotary.EncoderTag)
 				{
-					bLEDState = (cVirtualFaderStrip.ChannelFaderRotary.DefaultLEDFill ==
-						cVirtualFaderStrip.ChannelFaderRotary.RotaryLED[nEncoderSegment - 1].LEDFillColor ?
-						false : true);
+					bLEDState = cVirtualFaderStrip.ChannelFaderRotary.DefaultLEDFill !=
+						cVirtualFaderStrip.ChannelFaderRotary.RotaryLED[nEncoderSegment - 1].LEDFillColor;
 					break;
 				}
 			}
