@@ -52,30 +52,30 @@ namespace VirtualCompact.ViewModels
 		{
 			// GetUpperBound gives the last index (21), not the count, so every loop over this
 			// array uses <=.
-			int nLength = m_cFaderFollowBtn.GetUpperBound(0);
+			int nLastIndex = m_cFaderFollowBtn.GetUpperBound(0);
 			// IDs are given in array order, one each: index 0 gets 201, index 13 gets 214, index
 			// 14 gets 215 and index 21 gets 222.
-			int nSwitchCount = (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_FOLLOW_BUS_01;			//switch control ID range starts from 201
+			int nSwitchID = (int)ECompactControlID.E_COMPACT_CONTROL_ID_SWITCH_FOLLOW_BUS_01;			//switch control ID range starts from 201
 
-			for (int nIndex = 0; nIndex <= nLength; nIndex++)
+			for (int nIndex = 0; nIndex <= nLastIndex; nIndex++)
 			{
 				if (nIndex < 14)
 				{
 					m_cFaderFollowBtn[nIndex] = new CButtonViewModel(eButtonColor.RED, eButtonColor.OFF,
-						ConstantDeclaration.EMPTY_STR, nSwitchCount++);							//Initailise Bus Red Button
+						ConstantDeclaration.EMPTY_STR, nSwitchID++);							//Initailise Bus Red Button
 				}
-				else if (nIndex >= 14 && nIndex <= (nLength - 4))
+				else if (nIndex >= 14 && nIndex <= (nLastIndex - 4))
 				{
-					// The upper limit is nLength - 4 = 17, so there are four white Matrix keys and
+					// The upper limit is nLastIndex - 4 = 17, so there are four white Matrix keys and
 					// the last four indices fall through to FX.
 					m_cFaderFollowBtn[nIndex] = new CButtonViewModel(eButtonColor.WHITE, eButtonColor.OFF,
-						ConstantDeclaration.EMPTY_STR, nSwitchCount++);							//Initailise Matrix White Button
+						ConstantDeclaration.EMPTY_STR, nSwitchID++);							//Initailise Matrix White Button
 				}
-				else if (nIndex <= nLength)
+				else if (nIndex <= nLastIndex)
 				{
 					// Indices 18-21 are the yellow FX keys.
 					m_cFaderFollowBtn[nIndex] = new CButtonViewModel(eButtonColor.YELLOW, eButtonColor.OFF,
-						ConstantDeclaration.EMPTY_STR, nSwitchCount++);							//Initailise FX Yellow buttons
+						ConstantDeclaration.EMPTY_STR, nSwitchID++);							//Initailise FX Yellow buttons
 				}
 			}
 
@@ -97,9 +97,9 @@ namespace VirtualCompact.ViewModels
 			// Exceptions from vUpdateElement are reported to the main window and are not rethrown.
 			try
 			{
-				int nControlFadSwitchLength = m_cFaderFollowBtn.GetUpperBound(0);
+				int nLastIndex = m_cFaderFollowBtn.GetUpperBound(0);
 
-				for (int nMasterIndex = 0; nMasterIndex <= nControlFadSwitchLength; nMasterIndex++)
+				for (int nMasterIndex = 0; nMasterIndex <= nLastIndex; nMasterIndex++)
 				{
 					// Tags are unique by construction, so stopping at the first match misses
 					// nothing.
@@ -127,9 +127,9 @@ namespace VirtualCompact.ViewModels
 			// An unknown ID returns the OFF brush, so the caller cannot tell it from an unlit
 			// switch.
 			SolidColorBrush myBrush = ControlColorProperty.m_scbColor_OFF;
-			int nCtrlFollowSwLength = m_cFaderFollowBtn.GetUpperBound(0);
+			int nLastIndex = m_cFaderFollowBtn.GetUpperBound(0);
 
-			for (int nMasterIndex = 0; nMasterIndex <= nCtrlFollowSwLength; nMasterIndex++)
+			for (int nMasterIndex = 0; nMasterIndex <= nLastIndex; nMasterIndex++)
 			{
 				if (nControlID == m_cFaderFollowBtn[nMasterIndex].ButtonTag)
 				{
@@ -151,9 +151,9 @@ namespace VirtualCompact.ViewModels
 			// Adds one entry per switch, keyed by ButtonTag, with the colour as text. A brush that
 			// StringColorData does not recognise is stored as an empty string.
 			CCaptureState cCaptureState = CCaptureState.CaptureStateInstance;
-			int nLength = m_cFaderFollowBtn.GetUpperBound(0);
+			int nLastIndex = m_cFaderFollowBtn.GetUpperBound(0);
 
-			for (int nIndex = 0; nIndex <= nLength; nIndex++)
+			for (int nIndex = 0; nIndex <= nLastIndex; nIndex++)
 			{
 				cCaptureState.vCaptureState(DictLEDStatus, m_cFaderFollowBtn[nIndex].ButtonTag,
 												Common.StringColorData.GetColorString(m_cFaderFollowBtn[nIndex].ButtonBackGround));

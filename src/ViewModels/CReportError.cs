@@ -39,14 +39,14 @@ namespace VirtualCompact.ViewModels
                                                         EventLogger.AssemblyProduct, EventLogger.AssemblyVersion);
 
                 //subscribe with the event object and get message on closing
-                m_cCrashReport.RaiseCloseEvent += new EventHandler(vMainWindowClosing);
+                m_cCrashReport.RaiseCloseEvent += new EventHandler(vCrashWindowClosing);
             }
         }
 
         /// <summary>
         /// method to handle if report error box is closed from user interaction
         /// </summary>
-        public void vMainWindowClosing(object sender, EventArgs args)
+        public void vCrashWindowClosing(object sender, EventArgs args)
         {
             ///once window get closed IsConsoleInvoked is set to false, so that new instance of console is creaated
             CVirtualConsoleInterface.IsConsoleInvoked = false;
